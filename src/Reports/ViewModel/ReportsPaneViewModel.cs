@@ -6,9 +6,7 @@ using System.Diagnostics;
 using System.Windows.Forms;
 
 using ManagedCommon.Utils;
-using ManagedCommon.Globals;
 using ManagedCommon.Commands;
-using ManagedCommon.Properties;
 
 using LeftNavigationPane.LeftPaneCommon.ViewModel;
 using System.Windows.Input;

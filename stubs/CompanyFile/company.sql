@@ -1,0 +1,47 @@
+-- Stands in for the host's company file: the tables and columns that the alert count queries read.
+-- Flags are integers (0 or 1), dates are yyyy-MM-dd text.
+
+CREATE TABLE abmc_account_internal (account_id INTEGER, special_type INTEGER);
+CREATE TABLE abmc_account_user (account_id INTEGER, type INTEGER);
+CREATE TABLE abmc_bill_ccard_header (transaction_id INTEGER);
+CREATE TABLE abmc_bill_ccard_lineitem (account_id INTEGER, transaction_id INTEGER, cleared_type INTEGER, is_memorized_transaction_bool INTEGER, is_no_post_bool INTEGER);
+CREATE TABLE abmc_bill_check_header (transaction_id INTEGER, is_to_be_printed_bool INTEGER);
+CREATE TABLE abmc_bill_check_lineitem (account_id INTEGER, transaction_id INTEGER, cleared_type INTEGER, is_memorized_transaction_bool INTEGER, is_no_post_bool INTEGER, is_source_bool INTEGER, transaction_date TEXT);
+CREATE TABLE abmc_bill_header (transaction_id INTEGER);
+CREATE TABLE abmc_bill_lineitem (account_id INTEGER, transaction_id INTEGER, cleared_type INTEGER, due_date TEXT, is_memorized_transaction_bool INTEGER, is_no_post_bool INTEGER, is_paid_bool INTEGER, transaction_view_type INTEGER);
+CREATE TABLE abmc_check_header (transaction_id INTEGER, is_to_be_printed_bool INTEGER);
+CREATE TABLE abmc_check_lineitem (account_id INTEGER, transaction_id INTEGER, cleared_type INTEGER, is_memorized_transaction_bool INTEGER, is_no_post_bool INTEGER, is_source_bool INTEGER, transaction_date TEXT, transaction_view_type INTEGER);
+CREATE TABLE abmc_credit_cardcharge_header (transaction_id INTEGER);
+CREATE TABLE abmc_credit_cardcharge_lineitem (account_id INTEGER, transaction_id INTEGER, cleared_type INTEGER, is_memorized_transaction_bool INTEGER, is_no_post_bool INTEGER, is_source_bool INTEGER, transaction_date TEXT);
+CREATE TABLE abmc_credit_memo_header (transaction_id INTEGER, is_to_be_printed_bool INTEGER);
+CREATE TABLE abmc_credit_memo_lineitem (account_id INTEGER, transaction_id INTEGER, cleared_type INTEGER, is_memorized_transaction_bool INTEGER, is_no_post_bool INTEGER, is_source_bool INTEGER, transaction_date TEXT);
+CREATE TABLE abmc_customer_refund_header (transaction_id INTEGER);
+CREATE TABLE abmc_customer_refund_lineitem (account_id INTEGER, transaction_id INTEGER, cleared_type INTEGER, is_memorized_transaction_bool INTEGER, is_no_post_bool INTEGER, is_source_bool INTEGER, transaction_date TEXT);
+CREATE TABLE abmc_deposit_header (transaction_id INTEGER);
+CREATE TABLE abmc_deposit_lineitem (account_id INTEGER, transaction_id INTEGER, cleared_type INTEGER, is_memorized_transaction_bool INTEGER, is_no_post_bool INTEGER, is_source_bool INTEGER, transaction_date TEXT);
+CREATE TABLE abmc_general_journal_header (transaction_id INTEGER);
+CREATE TABLE abmc_general_journal_lineitem (account_id INTEGER, transaction_id INTEGER, cleared_type INTEGER, is_memorized_transaction_bool INTEGER, is_no_post_bool INTEGER, is_source_bool INTEGER, transaction_date TEXT);
+CREATE TABLE abmc_inventory_adjust_header (transaction_id INTEGER);
+CREATE TABLE abmc_inventory_adjust_lineitem (account_id INTEGER, transaction_id INTEGER, cleared_type INTEGER, is_memorized_transaction_bool INTEGER, is_no_post_bool INTEGER);
+CREATE TABLE abmc_invoice_header (transaction_id INTEGER, is_to_be_printed_bool INTEGER);
+CREATE TABLE abmc_invoice_lineitem (account_id INTEGER, transaction_id INTEGER, cleared_type INTEGER, due_date TEXT, is_memorized_transaction_bool INTEGER, is_no_post_bool INTEGER, is_paid_bool INTEGER, is_source_bool INTEGER, transaction_date TEXT);
+CREATE TABLE abmc_item_assembly_header (transaction_id INTEGER);
+CREATE TABLE abmc_item_assembly_lineitem (account_id INTEGER, transaction_id INTEGER, cleared_type INTEGER, is_memorized_transaction_bool INTEGER, is_no_post_bool INTEGER);
+CREATE TABLE abmc_purchase_order_header (transaction_id INTEGER, is_to_be_printed_bool INTEGER);
+CREATE TABLE abmc_purchase_order_lineitem (account_id INTEGER, transaction_id INTEGER, is_memorized_transaction_bool INTEGER, is_source_bool INTEGER);
+CREATE TABLE abmc_received_payment_header (transaction_id INTEGER);
+CREATE TABLE abmc_received_payment_lineitem (account_id INTEGER, transaction_id INTEGER, cleared_type INTEGER, is_memorized_transaction_bool INTEGER, is_no_post_bool INTEGER, is_source_bool INTEGER, transaction_date TEXT);
+CREATE TABLE abmc_sales_order_header (transaction_id INTEGER, is_to_be_printed_bool INTEGER);
+CREATE TABLE abmc_sales_order_lineitem (account_id INTEGER, transaction_id INTEGER, is_memorized_transaction_bool INTEGER, is_no_post_bool INTEGER, is_source_bool INTEGER);
+CREATE TABLE abmc_sales_receipt_header (transaction_id INTEGER, is_to_be_printed_bool INTEGER);
+CREATE TABLE abmc_sales_receipt_lineitem (account_id INTEGER, transaction_id INTEGER, cleared_type INTEGER, is_memorized_transaction_bool INTEGER, is_no_post_bool INTEGER, is_source_bool INTEGER);
+CREATE TABLE abmc_statement_charge_header (transaction_id INTEGER, is_to_be_printed_bool INTEGER);
+CREATE TABLE abmc_statement_charge_lineitem (account_id INTEGER, transaction_id INTEGER, cleared_type INTEGER, is_memorized_transaction_bool INTEGER, is_no_post_bool INTEGER, is_source_bool INTEGER, transaction_date TEXT);
+CREATE TABLE abmc_transfer_header (transaction_id INTEGER);
+CREATE TABLE abmc_transfer_lineitem (account_id INTEGER, transaction_id INTEGER, cleared_type INTEGER, is_memorized_transaction_bool INTEGER, is_no_post_bool INTEGER);
+CREATE TABLE es_liability_adjust_header (transaction_id INTEGER);
+CREATE TABLE es_liability_adjust_lineitem (account_id INTEGER, transaction_id INTEGER, cleared_type INTEGER, is_no_post_bool INTEGER);
+CREATE TABLE es_liability_payment_header (transaction_id INTEGER, is_to_be_printed_bool INTEGER);
+CREATE TABLE es_liability_payment_lineitem (account_id INTEGER, transaction_id INTEGER, cleared_type INTEGER, is_memorized_transaction_bool INTEGER, is_source_bool INTEGER, transaction_date TEXT, transaction_view_type INTEGER);
+CREATE TABLE es_paycheck_header (transaction_id INTEGER, is_to_be_printed_bool INTEGER);
+CREATE TABLE es_paycheck_lineitem (account_id INTEGER, transaction_id INTEGER, cleared_type INTEGER, is_no_post_bool INTEGER, is_source_bool INTEGER, transaction_date TEXT);
