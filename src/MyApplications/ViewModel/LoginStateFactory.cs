@@ -34,18 +34,11 @@ namespace LeftNavigationPane.MyApplications.ViewModel
         public void ChangeState(IAMLoginState state)
         {
             _currentState = state;
-            List<StateOperation> ready = new List<StateOperation>();
-            for (int i = _pendingOperations.Count - 1; i >= 0; i--)
+            List<KeyValuePair<IAMLoginState, StateOperation>> ready = _pendingOperations.FindAll(p => p.Key == state);
+            _pendingOperations.RemoveAll(p => p.Key == state);
+            foreach (KeyValuePair<IAMLoginState, StateOperation> pending in ready)
             {
-                if (_pendingOperations[i].Key == state)
-                {
-                    ready.Insert(0, _pendingOperations[i].Value);
-                    _pendingOperations.RemoveAt(i);
-                }
-            }
-            foreach (StateOperation op in ready)
-            {
-                op();
+                pending.Value();
             }
         }
     }
