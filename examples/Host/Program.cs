@@ -115,7 +115,7 @@ namespace Host
                 IAlertAndNotificationOperations alerts = AlertsAndNotificationsFactory.GetAlertsAndNotificationsOperations();
                 alerts.RefreshAlerts(connection);
                 Console.WriteLine("Alerts:");
-                foreach (KeyValuePair<string, int> alert in ((AlertsAndNotificationsPaneModel)alerts).AlertCounts)
+                foreach (KeyValuePair<string, int> alert in new LeftNavPaneViewModel().AlertsAndNotificationsModel.AlertCounts)
                 {
                     Console.WriteLine("  " + alert.Key + ": " + alert.Value);
                 }

@@ -3,6 +3,7 @@ using System.Data.Odbc;
 using System.IO;
 using Host;
 using LeftNavigationPane.AlertsAndNotifications.Model;
+using LeftNavigationPane.LeftPaneCommon.ViewModel;
 using Xunit;
 
 namespace LeftNavigationPane.Tests
@@ -59,7 +60,7 @@ namespace LeftNavigationPane.Tests
                 alerts.RefreshAlerts(file);
             }
 
-            AlertsAndNotificationsPaneModel model = (AlertsAndNotificationsPaneModel)alerts;
+            AlertsAndNotificationsPaneModel model = new LeftNavPaneViewModel().AlertsAndNotificationsModel;
             Assert.Equal(2, model.AlertCounts["BillsToPay"]);
             Assert.Equal(1, model.AlertCounts["InvoicesDue"]);
             Assert.Equal(1, model.AlertCounts["UndepositedFunds"]);

@@ -1,3 +1,4 @@
+using LeftNavigationPane.AlertsAndNotifications.Model;
 using LeftNavigationPane.Balances.Model;
 using LeftNavigationPane.QBShortCuts.Model;
 using LeftNavigationPane.QBShortCuts.ViewModel;
@@ -7,14 +8,15 @@ using LeftNavigationPane.Reports.ViewModel;
 namespace LeftNavigationPane.LeftPaneCommon.ViewModel
 {
     /// <summary>
-    /// The left navigation pane the host creates: it holds the pane items and the account
-    /// balances the host fills.
+    /// The left navigation pane the host creates: it holds the pane items, the account
+    /// balances the host fills and the shared alerts model.
     /// </summary>
     public class LeftNavPaneViewModel
     {
         private QBShortcutsPaneViewModel _shortcutsPaneItem;
         private ReportsPaneViewModel _reportsPaneItem;
         private AccountBalancesPaneModel _accountBalancesModel;
+        private AlertsAndNotificationsPaneModel _alertsAndNotificationsModel;
 
         public LeftNavPaneViewModel()
         {
@@ -23,6 +25,7 @@ namespace LeftNavigationPane.LeftPaneCommon.ViewModel
             // ReportsPanefactory.GetQBFavoriteReportsOperations().
             _reportsPaneItem = new ReportsPaneViewModel(ReportsPanefactory.GetReportsPaneModel());
             _accountBalancesModel = new AccountBalancesPaneModel();
+            _alertsAndNotificationsModel = AlertsAndNotificationsFactory.GetAlertsAndNotificationsPaneModel();
         }
 
         public QBShortcutsPaneViewModel ShortcutsPaneItem
@@ -38,6 +41,11 @@ namespace LeftNavigationPane.LeftPaneCommon.ViewModel
         public AccountBalancesPaneModel AccountBalancesModel
         {
             get { return _accountBalancesModel; }
+        }
+
+        public AlertsAndNotificationsPaneModel AlertsAndNotificationsModel
+        {
+            get { return _alertsAndNotificationsModel; }
         }
 
         public void Initialize()
