@@ -70,6 +70,8 @@ namespace ManagedCommon.Utils
         public void GetReportsPreference(ref int pos) { GetPreference("Reports", ref pos); }
         public void SetOpenWindowsPreference(int pos) { SetPreference("OpenWindows", pos); }
         public void GetOpenWindowsPreference(ref int pos) { GetPreference("OpenWindows", ref pos); }
+        public void SetSearchPreference(int pos) { SetPreference("Search", pos); }
+        public void GetSearchPreference(ref int pos) { GetPreference("Search", ref pos); }
 
         private static void Record(string command)
         {

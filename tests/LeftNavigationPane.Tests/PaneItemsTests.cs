@@ -111,6 +111,14 @@ namespace LeftNavigationPane.Tests
             int position = 0;
             new LeftNavPanePreferences().GetBalancesPreference(ref position);
             Assert.Equal(4, position);
+
+            LeftNavPanePreferences preferences = new LeftNavPanePreferences();
+            preferences.SetOpenWindowsPreference(2);
+            preferences.SetSearchPreference(5);
+            int openWindows = 0, search = 0;
+            preferences.GetOpenWindowsPreference(ref openWindows);
+            preferences.GetSearchPreference(ref search);
+            Assert.Equal(new[] { 2, 5 }, new[] { openWindows, search });
         }
     }
 }

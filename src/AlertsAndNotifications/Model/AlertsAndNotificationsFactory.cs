@@ -1,4 +1,5 @@
 using System;
+using ManagedCommon.Utils.Tracing;
 
 namespace LeftNavigationPane.AlertsAndNotifications.Model
 {
@@ -19,9 +20,10 @@ namespace LeftNavigationPane.AlertsAndNotifications.Model
                 {
                     _alertsAndNotificationsPaneModel = new AlertsAndNotificationsPaneModel();
                 }
-                catch (Exception)
+                catch (Exception e)
                 {
-                    // Construction failure is swallowed; callers must handle a null model.
+                    // Construction failure is traced; callers must handle a null model.
+                    TraceMessage.Error("AlertsAndNotifications model Error: " + e.ToString());
                     _alertsAndNotificationsPaneModel = null;
                 }
             }

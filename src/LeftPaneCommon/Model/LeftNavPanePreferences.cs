@@ -133,12 +133,12 @@ namespace LeftNavigationPane.LeftPaneCommon.Model
 
         public void SetSearchPreference(int searchPref)
         {
-            proxyToQB.SetOpenWindowsPreference(searchPref);
+            proxyToQB.SetSearchPreference(searchPref);
         }
 
         public void GetSearchPreference(ref int searchPref)
         {
-            proxyToQB.GetOpenWindowsPreference(ref searchPref);
+            proxyToQB.GetSearchPreference(ref searchPref);
         }
     }
 }
