@@ -36,11 +36,9 @@ namespace LeftNavigationPane.Utils
         }
         protected virtual void ExecuteCommand()
         {
-            IIPPAppBaseState state;
             // The state object is fetched on each call from the current login context, so it
             // reflects the login state at execution time.
-            state = IPPStateFactory.GetInstance(this.m_ippAppData, LoginStateFactory.GetCurrentContext());
-            state.ExecuteCommand();
+            IPPStateFactory.GetInstance(this.m_ippAppData, LoginStateFactory.GetCurrentContext()).ExecuteCommand();
         }
     }
     public class IPPUserCommandContext : IPPCommandContext
@@ -64,9 +62,7 @@ namespace LeftNavigationPane.Utils
         }
         public bool ExecutePreSignIn()
         {
-            IIPPAppBaseState state;
-            state = IPPStateFactory.GetInstance(this.m_ippAppData, LoginStateFactory.GetCurrentContext());
-            return state.ExecutePreSignInCommand();
+            return IPPStateFactory.GetInstance(this.m_ippAppData, LoginStateFactory.GetCurrentContext()).ExecutePreSignInCommand();
         }
     }
     public class AppCenterContext : IPPCommandContext
