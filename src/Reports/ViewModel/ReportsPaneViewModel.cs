@@ -90,9 +90,7 @@ namespace LeftNavigationPane.Reports.ViewModel
         {
             get
             {
-                String prefix = @"/LeftNavigationPane;component/QBShortCuts/Resources/Images/";
-                String imageUri = String.Format("{0}{1}", prefix, "icbdomain_reports.png");
-                return imageUri;
+                return "/LeftNavigationPane;component/QBShortCuts/Resources/Images/icbdomain_reports.png";
             }
         }
 
